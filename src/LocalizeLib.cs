@@ -365,8 +365,8 @@ namespace NorreRa.Localize
                         strDataName = "D" + iAdd.ToString(); //- 列数は英字のアドレス参照
                         strData = workbook.JPLoad(strDataName);
 
-                        // count is never reset when an ID is found, so this loop ends at the third
-                        // empty ID cell in total, not the third in a row.
+                        // count is reset when an ID is found, so this loop ends at the third
+                        // empty ID cell in a row.
                         if (strData == null || strData == "")
                         {
                             count++;
@@ -378,6 +378,7 @@ namespace NorreRa.Localize
                         }
                         else
                         {
+                            count = 0;
                             strAdd = iColumn + iAdd.ToString();
                             strAdd2 = workbook.JPLoad(strAdd);
                             // Hashtable.Add throws on a duplicate ID. The catch below then leaves
@@ -642,8 +643,8 @@ namespace NorreRa.Localize
         public void ExcelClose()
         {
             // Called from setLocalizeID's finally block, so it also runs after Load or a lookup
-            // has already closed the document.
-            document.Close();
+            // has already closed the document. Dispose may run again on a closed document.
+            document.Dispose();
         }
 
         /// <summary>
