@@ -71,15 +71,16 @@ namespace LocalizeLib.Tests
         //- from column E, then each ID in column D with its texts from row 5
         public static object[][] Layout(string[] languages, string[] countries, params string[][] idRows)
         {
-            List<object[]> rows = new List<object[]> { null, Header(languages), Header(countries), null };
+            List<object[]> rows = new List<object[]> { null, FromColumn(languages, 4), FromColumn(countries, 4), null };
             foreach (string[] idRow in idRows)
             {
-                rows.Add(idRow == null ? null : Header(idRow, 3));
+                rows.Add(idRow == null ? null : FromColumn(idRow, 3));
             }
             return rows.ToArray();
         }
 
-        private static object[] Header(string[] cells, int first = 4)
+        //- The cells from the column index first (0 is A) on
+        private static object[] FromColumn(string[] cells, int first)
         {
             object[] row = new object[first + cells.Length];
             Array.Copy(cells, 0, row, first, cells.Length);
