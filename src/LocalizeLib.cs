@@ -196,11 +196,12 @@ namespace NorreRa.Localize
                 return;
             }
 
-            // Only the code "jp" is mapped to "ja-JP". twoLangID keeps "jp" as given, so the
-            // column scan then looks for a "jp" header in row 2.
+            // Only the code "jp" is mapped to "ja-JP", and its two-letter code becomes "ja", so
+            // the column scan looks for a "ja" header in row 2.
             if ("jp" == strLanguage)
             {
                 langID = "ja-JP";
+                strLanguage = "ja";
             }
             else
             {
@@ -293,7 +294,16 @@ namespace NorreRa.Localize
 
             Excelsheet workbook = new Excelsheet();
 
-            workbook.Load(filePath, SheetName);
+            // A missing file or sheet makes Load throw, and the read gives false.
+            try
+            {
+                workbook.Load(filePath, SheetName);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Message:[" + ex.Message + "]");
+                return RetVal;
+            }
 
             try
             {
@@ -491,9 +501,8 @@ namespace NorreRa.Localize
                 Sheet sheet = wbPart.Workbook.Descendants<Sheet>().Where(s => s.Name == sheetName).
                     FirstOrDefault();
 
-                // On a missing sheet, the document is closed and wsPart stays null. The cell
-                // lookup in MultiLoad and JPLoad runs outside their try, so the exception reaches
-                // the caller.
+                // On a missing sheet, the document is closed and the error is passed on to the
+                // caller.
                 if (sheet == null)
                 {
                     throw new ArgumentException("sheetName");
@@ -506,6 +515,7 @@ namespace NorreRa.Localize
             {
                 Console.WriteLine("Message:[" + ex.Message + "]");
                 document.Close();
+                throw;
             }
         }
 
