@@ -652,8 +652,8 @@ namespace NorreRa.Localize
         /// </summary>
         public void ExcelClose()
         {
-            // Called from setLocalizeID's finally block, so it also runs after Load or a lookup
-            // has already closed the document. Dispose may run again on a closed document.
+            // Called from setLocalizeID's finally block, so it also runs after a lookup has
+            // already closed the document. Dispose may run again on a closed document.
             document.Dispose();
         }
 
