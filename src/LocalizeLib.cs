@@ -275,10 +275,10 @@ namespace NorreRa.Localize
         {
             bool RetVal = false;
 
-            string iColumn = ""; //- 列番号 
-            // iRow counts columns, not rows. Scanning starts at 5 (column E) because columns A to
-            // D are not language columns, and IDs sit in column D.
-            Int32 iRow = 5; //- 列インデックス(5列目から走査)
+            string strColumn = ""; //- 列の英字
+            // Scanning starts at 5 (column E) because columns A to D are not language columns,
+            // and IDs sit in column D.
+            Int32 iColumnIndex = 5; //- 列インデックス(5列目から走査)
             Int32 iAdd = 5; //- データの行番号
             // 6 (column F) is used as the English column when no "en" header is met before the
             // scan stops.
@@ -308,20 +308,20 @@ namespace NorreRa.Localize
             try
             {
                 // 16384 is the last column a worksheet can have (XFD).
-                for (; iRow <= 16384; iRow++)
+                for (; iColumnIndex <= 16384; iColumnIndex++)
 
                 {
                     //- 言語コードの列を終りまで走査
 
-                    iColumn = iRow.ToAlphabet();
-                    strAdd = iColumn + "2";
-                    strAdd2 = iColumn + "3";
+                    strColumn = iColumnIndex.ToAlphabet();
+                    strAdd = strColumn + "2";
+                    strAdd2 = strColumn + "3";
 
                     // This check runs before the match test, so an "en" column at or before the
                     // matched column is still recorded.
                     if (workbook.MultiLoad(strAdd) == "en")
                     {
-                        iColumnPre = iRow;
+                        iColumnPre = iColumnIndex;
                     }
 
                     // A column matches when its row-2 code equals the two-letter language and its
@@ -346,8 +346,8 @@ namespace NorreRa.Localize
                     if (workbook.MultiLoad(strAdd) == null)
                     {
                         //- 見つからなかったら、enへのフォールバックする
-                        iRow = iColumnPre;
-                        iColumn = iRow.ToAlphabet();
+                        iColumnIndex = iColumnPre;
+                        strColumn = iColumnIndex.ToAlphabet();
                         break;
                     }
                 }
@@ -355,8 +355,8 @@ namespace NorreRa.Localize
             catch
             {
                 //- エラー（nullではない）でも、enへのフォールバックする。
-                iRow = iColumnPre;
-                iColumn = iRow.ToAlphabet();
+                iColumnIndex = iColumnPre;
+                strColumn = iColumnIndex.ToAlphabet();
             }
 
 //--------------------------------------------------------------------------
@@ -389,7 +389,7 @@ namespace NorreRa.Localize
                         else
                         {
                             count = 0;
-                            strAdd = iColumn + iAdd.ToString();
+                            strAdd = strColumn + iAdd.ToString();
                             strAdd2 = workbook.JPLoad(strAdd);
                             // Hashtable.Add throws on a duplicate ID. The catch below then leaves
                             // RetVal false, but keys added before the duplicate stay in msgKey.
@@ -416,7 +416,7 @@ namespace NorreRa.Localize
                         }
                         else
                         {
-                            strAdd = iColumn + iAdd.ToString();
+                            strAdd = strColumn + iAdd.ToString();
                             strAdd2 = workbook.MultiLoad(strAdd);
                             msgKey.Add(strData, strAdd2);
                         }
