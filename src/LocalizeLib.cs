@@ -556,7 +556,7 @@ namespace NorreRa.Localize
                                     // The index counts the table's child items from 0, in file
                                     // order.
                                     var textElement = stringTableElements.ElementAt(int.Parse(res));
-                                    res = LinkValidString(textElement);
+                                    res = SharedStringText(textElement);
                                 }
                                 break;
                             case CellValues.Boolean:
@@ -622,7 +622,7 @@ namespace NorreRa.Localize
                                 {
                                     var stringTableElements = stringTable.SharedStringTable;
                                     var textElement = stringTableElements.ElementAt(int.Parse(res));
-                                    res = LinkValidString(textElement);
+                                    res = SharedStringText(textElement);
                                 }
                                 break;
                             case CellValues.Boolean:
@@ -658,13 +658,11 @@ namespace NorreRa.Localize
         }
 
         /// <summary>
-        /// LinkValidStringトークンから文字列を取り出す
-        /// トークンが複数の場合、1度に取り出さず、単独ごとに文字列を取り出したいときは、
-        /// LinkValidStringを使用する。
+        /// 共有文字列の項目（si）、または書式付きの run（r）から文字列を取り出す
         /// </summary>
-        /// <param name="Elm">ワーキングエレメント</param>
+        /// <param name="Elm">共有文字列の項目、または run</param>
         /// <returns></returns>
-        private string LinkValidString(DocumentFormat.OpenXml.OpenXmlElement Elm)
+        private string SharedStringText(DocumentFormat.OpenXml.OpenXmlElement Elm)
         {
             string res = "";
             int num = Elm.Count();
@@ -685,7 +683,7 @@ namespace NorreRa.Localize
                         break;
                     case "r":
 
-                        res = res + LinkValidString(elm);
+                        res = res + SharedStringText(elm);
                         break;
                     default:
                         break;
