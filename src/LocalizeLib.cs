@@ -33,7 +33,7 @@ namespace LocalizeLib
 
     #region 受け渡し用クラス定義
     /// <summary>
-    /// Localize Abstract Clase
+    /// Localize COM Class
     /// </summary>
     [Guid("CC2AFA22-C398-4c37-BB95-667F5D80F2E1")]
     [ComVisible(true)]
@@ -62,7 +62,7 @@ namespace LocalizeLib
                 //- 翻訳IDで検索して、あれば終了
                 strRes = SheetList[i].getString(strID);
                 if ("[Undefined character]" != strRes) break;
-            };
+            }
             return strRes;
         }
 
@@ -79,7 +79,7 @@ namespace LocalizeLib
             // The constructor reads the whole sheet at once. The true returned here only means the
             // sheet was added; the result of setLocalizeID is not passed on.
             MsgLocalizer objSheet = new MsgLocalizer(strPath, strSheet, strLanguage, strCountry);
-            if (this.SheetList == null) return false; ;
+            if (this.SheetList == null) return false;
             this.SheetList.Add(objSheet);
             return true;
         }
@@ -140,7 +140,7 @@ namespace NorreRa.Localize
     }
 
     /// <summary>
-    /// Localizer Abstract Clase
+    /// Localizer Abstract Class
     /// </summary>
     public class AbStrLocalizer
     {
@@ -695,7 +695,7 @@ namespace NorreRa.Localize
 
 
     /// <summary>
-    /// Litral Localizer Clase
+    /// Literal Localizer Class
     /// </summary>
     public class LiteralLocalizer : AbStrLocalizer
     {
@@ -718,7 +718,7 @@ namespace NorreRa.Localize
     }
 
     /// <summary>
-    /// Message Localizer Clase
+    /// Message Localizer Class
     /// </summary>
     public class MsgLocalizer : AbStrLocalizer
     {
